@@ -89,10 +89,9 @@ public class menu : MonoBehaviour {
 		
 			
 			
-			// Same rect and style as the play button above, so both checks test one spot on
-			// screen. The order of these two blocks decides which action a click on that spot
-			// reaches first.
-			if (GUI.Button (new Rect(Screen.width/2.8f,Screen.height/1.3f,Screen.width/3.5f,Screen.height/4.5f), string.Empty,_PlayeButton)) {
+			// The exit button sits bottom right, on the spot that the back button takes on the
+			// other screens.
+			if (GUI.Button (new Rect(Screen.width/1.2f,Screen.height/1.15f, (Screen.width/6), (Screen.height/8)), string.Empty,_Exit)) {
 				// Any object tagged "Banner" is destroyed before a new one is spawned. After this
 				// block at most one such object comes from this path.
 				if (GameObject.FindGameObjectWithTag("Banner")) {

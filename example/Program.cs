@@ -1,0 +1,74 @@
+// The start: does the engine player's part on the stand-in engine. It loads scene 0, reads typed
+// commands, one a line, runs frames between them and prints the screen.
+using System;
+using System.Globalization;
+using UnityEngine;
+
+static class Program {
+	static void Main(string[] args) {
+		Scenes.Install(Array.IndexOf(args, "picker") >= 0);
+		Application.LoadLevel(0);
+		Frame();
+		string line;
+		while (!Engine.quit && (line = Console.ReadLine()) != null) {
+			string[] w = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+			if (w.Length == 0) continue;
+			switch (w[0]) {
+				case "click":
+					GUI.click = new Vector2(Number(w[1]), Number(w[2]));
+					Frame();
+					break;
+				case "touch":
+					Input.touches = new Touch[w.Length / 2];
+					for (int i = 0; i < Input.touches.Length; i++) {
+						Input.touches[i] = new Touch { position = new Vector2(Number(w[2 * i + 1]), Screen.height - Number(w[2 * i + 2])) };
+					}
+					Frame();
+					break;
+				case "release":
+					for (int i = 0; i < Input.touches.Length; i++) Input.touches[i].phase = TouchPhase.Ended;
+					Frame();
+					break;
+				case "press":
+					Input.keys.Add(Enum.Parse<KeyCode>(w[1], true));
+					Frame();
+					break;
+				case "let":
+					Input.keys.Remove(Enum.Parse<KeyCode>(w[1], true));
+					Frame();
+					break;
+				case "run":
+					for (int n = int.Parse(w[1]); n > 0 && !Engine.quit; n--) Frame();
+					break;
+				case "show":
+					Show();
+					break;
+				case "quit":
+					return;
+				default:
+					Console.WriteLine("commands: click X Y | touch X Y [X Y] | release | press KEY | let KEY | run N | show | quit");
+					break;
+			}
+		}
+	}
+
+	static float Number(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }
+
+	// A frame that loaded a scene is followed by one that draws it.
+	static void Frame() {
+		Engine.Frame();
+		bool loaded = Engine.log.Exists(s => s.StartsWith("loaded"));
+		foreach (string s in Engine.log) Console.WriteLine(s);
+		Engine.log.Clear();
+		if (loaded && !Engine.quit) Frame();
+	}
+
+	static void Show() {
+		foreach ((string kind, Rect rect, string text, GUIStyle style) in GUI.controls) {
+			Console.WriteLine($"{kind} {(text != "" ? "\"" + text + "\"" : style.name)} {rect}");
+		}
+		foreach (GameObject o in Engine.scene) {
+			Console.WriteLine($"  {o.name} [{o.tag}] {o.transform.position}{(o.activeInHierarchy ? "" : " inactive")}");
+		}
+	}
+}
