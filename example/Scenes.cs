@@ -48,7 +48,7 @@ public static class Scenes {
 		probe._dist = 0.55f;
 		Controller controller = player.AddComponent<Controller>();
 		controller._Speed = 10f;
-		controller._MaxTimer_Jump = 0.04f;
+		controller._MaxTimer_Jump = 0.06f;
 		controller._MoveForvard = right;
 		controller.R_ = right;
 		controller.L_ = left;
