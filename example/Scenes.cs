@@ -69,7 +69,6 @@ public static class Scenes {
 		enemy._FirstPoint = Thing("EnemyPointA", new Vector3(-15f, 1f, 0f));
 		enemy._TwoPoint = Thing("EnemyPointB", new Vector3(-9f, 1f, 0f));
 		enemy._Speed = 3f;
-		enemy._Damage = 1;
 
 		_TakedSamObj health = Box("HealthPickup", new Vector3(4f, 1f, 0f), new Vector3(1f, 1f, 1f), "_Taked", true).AddComponent<_TakedSamObj>();
 		health._Healght = true;

@@ -5,7 +5,6 @@ namespace UnityEngine {
 	public class Rigidbody : Component {
 		public Vector3 velocity;
 		public float mass = 1f;
-		public bool useGravity = true;
 		public bool isKinematic;
 
 		public void AddForce(Vector3 force) { velocity += force * (Time.deltaTime / mass); }

@@ -27,7 +27,7 @@ namespace UnityEngine {
 		public static Vector3 right { get { return new Vector3(1f, 0f, 0f); } }
 		public static Vector3 forward { get { return new Vector3(0f, 0f, 1f); } }
 
-		public float this[int i] {
+		internal float this[int i] {
 			get { return i == 0 ? x : i == 1 ? y : z; }
 			set { if (i == 0) x = value; else if (i == 1) y = value; else z = value; }
 		}
@@ -36,7 +36,7 @@ namespace UnityEngine {
 		public Vector3 normalized { get { float m = magnitude; return m > 1e-5f ? this / m : zero; } }
 
 		public static float Distance(Vector3 a, Vector3 b) { return (a - b).magnitude; }
-		public static Vector3 Cross(Vector3 a, Vector3 b) {
+		internal static Vector3 Cross(Vector3 a, Vector3 b) {
 			return new Vector3(a.y * b.z - a.z * b.y, a.z * b.x - a.x * b.z, a.x * b.y - a.y * b.x);
 		}
 
@@ -73,7 +73,7 @@ namespace UnityEngine {
 		}
 
 		// The rotation whose forward is `forward` and whose up leans toward `up`.
-		public static Quaternion LookRotation(Vector3 forward, Vector3 up) {
+		internal static Quaternion LookRotation(Vector3 forward, Vector3 up) {
 			Vector3 f = forward.normalized, r = Vector3.Cross(up, f).normalized, u = Vector3.Cross(f, r);
 			float trace = r.x + u.y + f.z;
 			if (trace > 0f) {
@@ -92,7 +92,7 @@ namespace UnityEngine {
 			return new Quaternion((f.x + r.z) / t, (f.y + u.z) / t, t / 4f, (r.y - u.x) / t);
 		}
 
-		public static Quaternion Inverse(Quaternion q) { return new Quaternion(-q.x, -q.y, -q.z, q.w); }
+		internal static Quaternion Inverse(Quaternion q) { return new Quaternion(-q.x, -q.y, -q.z, q.w); }
 
 		public static Quaternion operator *(Quaternion a, Quaternion b) {
 			return new Quaternion(

@@ -49,7 +49,7 @@ namespace UnityEngine {
 			foreach (GameObject o in Engine.scene.ToArray()) {
 				Rigidbody body = o.GetComponent<Rigidbody>();
 				if (body == null || body.isKinematic || !o.activeInHierarchy) continue;
-				if (body.useGravity) body.velocity += gravity * dt;
+				body.velocity += gravity * dt;
 				o.transform.position += body.velocity * dt;
 				Collider own = o.GetComponent<Collider>();
 				if (own == null || own.isTrigger) continue;
