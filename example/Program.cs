@@ -5,6 +5,8 @@ using System.Globalization;
 using UnityEngine;
 
 static class Program {
+	const string Usage = "commands: click X Y | touch X Y [X Y] | release | press KEY | let KEY | run N | show | quit";
+
 	static void Main(string[] args) {
 		Scenes.Install(Array.IndexOf(args, "picker") >= 0);
 		Application.LoadLevel(0);
@@ -13,41 +15,48 @@ static class Program {
 		while (!Engine.quit && (line = Console.ReadLine()) != null) {
 			string[] w = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
 			if (w.Length == 0) continue;
-			switch (w[0]) {
-				case "click":
-					GUI.click = new Vector2(Number(w[1]), Number(w[2]));
-					Frame();
-					break;
-				case "touch":
-					Input.touches = new Touch[w.Length / 2];
-					for (int i = 0; i < Input.touches.Length; i++) {
-						Input.touches[i] = new Touch { position = new Vector2(Number(w[2 * i + 1]), Screen.height - Number(w[2 * i + 2])) };
-					}
-					Frame();
-					break;
-				case "release":
-					for (int i = 0; i < Input.touches.Length; i++) Input.touches[i].phase = TouchPhase.Ended;
-					Frame();
-					break;
-				case "press":
-					Input.keys.Add(Enum.Parse<KeyCode>(w[1], true));
-					Frame();
-					break;
-				case "let":
-					Input.keys.Remove(Enum.Parse<KeyCode>(w[1], true));
-					Frame();
-					break;
-				case "run":
-					for (int n = int.Parse(w[1]); n > 0 && !Engine.quit; n--) Frame();
-					break;
-				case "show":
-					Show();
-					break;
-				case "quit":
-					return;
-				default:
-					Console.WriteLine("commands: click X Y | touch X Y [X Y] | release | press KEY | let KEY | run N | show | quit");
-					break;
+			try {
+				switch (w[0]) {
+					case "click":
+						GUI.click = new Vector2(Number(w[1]), Number(w[2]));
+						Frame();
+						break;
+					case "touch":
+						// Read whole before it is held: at least one point.
+						Touch[] held = new Touch[Math.Max(1, w.Length / 2)];
+						for (int i = 0; i < held.Length; i++) {
+							held[i] = new Touch { position = new Vector2(Number(w[2 * i + 1]), Screen.height - Number(w[2 * i + 2])) };
+						}
+						Input.touches = held;
+						Frame();
+						break;
+					case "release":
+						for (int i = 0; i < Input.touches.Length; i++) Input.touches[i].phase = TouchPhase.Ended;
+						Frame();
+						break;
+					case "press":
+						Input.keys.Add(Enum.Parse<KeyCode>(w[1], true));
+						Frame();
+						break;
+					case "let":
+						Input.keys.Remove(Enum.Parse<KeyCode>(w[1], true));
+						Frame();
+						break;
+					case "run":
+						for (int n = int.Parse(w[1]); n > 0 && !Engine.quit; n--) Frame();
+						break;
+					case "show":
+						Show();
+						break;
+					case "quit":
+						return;
+					default:
+						Console.WriteLine(Usage);
+						break;
+				}
+			} catch (Exception e) when (e is IndexOutOfRangeException || e is FormatException || e is OverflowException || e is ArgumentException) {
+				// A missing or unreadable argument runs no frame.
+				Console.WriteLine(Usage);
 			}
 		}
 	}
