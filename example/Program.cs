@@ -1,13 +1,18 @@
 // The start: does the engine player's part on the stand-in engine. It loads scene 0, reads typed
-// commands, one a line, runs frames between them and prints the screen.
+// commands, one a line, runs frames between them and prints the screen. The saved ints are read
+// from the start's own file when it begins and written back when it stops.
 using System;
 using System.Globalization;
+using System.IO;
 using UnityEngine;
 
 static class Program {
 	const string Usage = "commands: click X Y | touch X Y [X Y] | release | press KEY | let KEY | run N | show | quit";
 
+	static readonly string Prefs = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "TouchPlatformer", "PlayerPrefs.txt");
+
 	static void Main(string[] args) {
+		PlayerPrefs.Load(Prefs);
 		Scenes.Install(Array.IndexOf(args, "picker") >= 0);
 		Application.LoadLevel(0);
 		Frame();
@@ -49,7 +54,8 @@ static class Program {
 						Show();
 						break;
 					case "quit":
-						return;
+						Engine.quit = true;
+						break;
 					default:
 						Console.WriteLine(Usage);
 						break;
@@ -59,6 +65,7 @@ static class Program {
 				Console.WriteLine(Usage);
 			}
 		}
+		PlayerPrefs.Save(Prefs);
 	}
 
 	static float Number(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }

@@ -1,3 +1,4 @@
+using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -19,6 +20,29 @@ public class MenuTests : Play {
 		PlayerPrefs.SetInt("Level", 7);
 		Load(0);
 		Assert.Equal(7, PlayerPrefs.GetInt("Level"));
+	}
+
+	// The start's file: no file is a first run; progress written at the stop opens level 2 at the next start.
+	[Fact]
+	public void ProgressSavedToAFileIsThereAtTheNextStart() {
+		string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()), file = Path.Combine(folder, "prefs");
+		try {
+			PlayerPrefs.SetInt("Level", 9);
+			PlayerPrefs.Load(file);
+			Assert.Equal(0, PlayerPrefs.GetInt("Level"));
+			PlayerPrefs.SetInt("Level", 2);
+			PlayerPrefs.SetInt("ChoisedLevelNow", 1);
+			PlayerPrefs.Save(file);
+			Engine.Reset();
+			PlayerPrefs.Load(file);
+			Load(0);
+			Click(PlayX, PlayY);
+			Click(200f, 350f);
+			Assert.Equal(2, DrawnCount("_ButtonLevel"));
+			Assert.Equal(1, PlayerPrefs.GetInt("ChoisedLevelNow"));
+		} finally {
+			Directory.Delete(folder, true);
+		}
 	}
 
 	[Fact]

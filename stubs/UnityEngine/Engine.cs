@@ -1,7 +1,10 @@
 // Stand-in for the engine (UnityEngine): the frame loop that its player runs, with time, screen,
-// saved ints, scene loads and the log that tells the host what happened.
+// saved ints (kept in a file by the host between runs), scene loads and the log that tells the host what happened.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
 using System.Reflection;
 using UnityEngine.SceneManagement;
 
@@ -127,6 +130,21 @@ namespace UnityEngine {
 
 		public static int GetInt(string key) { return ints.TryGetValue(key, out int v) ? v : 0; }
 		public static void SetInt(string key, int value) { ints[key] = value; }
+
+		// The host's file of saved ints, a line a key: "key<TAB>value". No file yet, no ints.
+		public static void Load(string path) {
+			ints.Clear();
+			if (!File.Exists(path)) return;
+			foreach (string line in File.ReadAllLines(path)) {
+				string[] pair = line.Split('\t');
+				ints[pair[0]] = int.Parse(pair[1], CultureInfo.InvariantCulture);
+			}
+		}
+
+		public static void Save(string path) {
+			Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(path)));
+			File.WriteAllLines(path, ints.Select(pair => pair.Key + "\t" + pair.Value.ToString(CultureInfo.InvariantCulture)));
+		}
 	}
 
 	public static class Debug {
