@@ -23,17 +23,17 @@ namespace UnityEngine {
 		}
 
 		public static Vector3 zero { get { return new Vector3(0f, 0f, 0f); } }
-		public static Vector3 up { get { return new Vector3(0f, 1f, 0f); } }
-		public static Vector3 right { get { return new Vector3(1f, 0f, 0f); } }
-		public static Vector3 forward { get { return new Vector3(0f, 0f, 1f); } }
+		internal static Vector3 up { get { return new Vector3(0f, 1f, 0f); } }
+		internal static Vector3 right { get { return new Vector3(1f, 0f, 0f); } }
+		internal static Vector3 forward { get { return new Vector3(0f, 0f, 1f); } }
 
 		internal float this[int i] {
 			get { return i == 0 ? x : i == 1 ? y : z; }
 			set { if (i == 0) x = value; else if (i == 1) y = value; else z = value; }
 		}
 
-		public float magnitude { get { return MathF.Sqrt(x * x + y * y + z * z); } }
-		public Vector3 normalized { get { float m = magnitude; return m > 1e-5f ? this / m : zero; } }
+		internal float magnitude { get { return MathF.Sqrt(x * x + y * y + z * z); } }
+		internal Vector3 normalized { get { float m = magnitude; return m > 1e-5f ? this / m : zero; } }
 
 		public static float Distance(Vector3 a, Vector3 b) { return (a - b).magnitude; }
 		internal static Vector3 Cross(Vector3 a, Vector3 b) {

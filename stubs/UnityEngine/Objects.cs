@@ -28,7 +28,7 @@ namespace UnityEngine {
 	public class GameObject : Object {
 		public string tag = "Untagged";
 		public Transform transform { get; private set; }
-		public bool activeSelf { get; private set; } = true;
+		internal bool activeSelf { get; private set; } = true;
 		internal List<Component> components = new List<Component>();
 		internal bool destroyed;
 
