@@ -52,6 +52,7 @@ public class MenuTests : Play {
 		Click(BackX, BackY);
 		Assert.True(Engine.quit);
 		Assert.NotNull(Find("Banner"));
+		Assert.False(Drawn("Worlds"));
 	}
 
 	// Each world opens the page of its ten levels: with two of them open, the second loads.
