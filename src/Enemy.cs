@@ -63,8 +63,7 @@ public class Enemy : MonoBehaviour {
 			// At most one point of damage per second of contact.
 			if(_TimerReload_Damage <= 0f){
 				
-				GameObject thitObj = _collision.gameObject;
-				thitObj.transform.GetComponent<interfaceGame>().Healght --;
+				_collision.gameObject.transform.GetComponent<interfaceGame>().Healght --;
 				_TimerReload_Damage = 1f;
 			}
 			

@@ -9,8 +9,7 @@ public class I_Lava_I : MonoBehaviour {
 	void OnCollisionEnter(Collision _collision){
 		if(_collision.gameObject.tag == "Player"){
 			
-			GameObject thitObj = _collision.gameObject;
-			thitObj.transform.GetComponent<interfaceGame>().Healght = 0;
+			_collision.gameObject.transform.GetComponent<interfaceGame>().Healght = 0;
 			
 			
 			

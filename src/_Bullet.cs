@@ -51,11 +51,9 @@ public class _Bullet : MonoBehaviour {
 		
 		if(_collision.gameObject.tag == "Bot"){
 			
-			GameObject thitObj = _collision.gameObject;
-						
 			Instantiate(_ElipsDestr, transform.position, Quaternion.identity);
 						
-			Destroy(thitObj.gameObject);			
+			Destroy(_collision.gameObject);			
 			Destroy(Bullet_GameObj_Forward.gameObject);
             Destroy(gameObject);
 		}

@@ -15,15 +15,13 @@ public class _TakedSamObj : MonoBehaviour {
 			
 			// If both flags are set, the player gets both and both effects play.
 			if(_Healght){
-				GameObject thitObj = _collision.gameObject;
 				// Health is added with no upper limit.
-				thitObj.transform.GetComponent<interfaceGame>().Healght ++;
+				_collision.gameObject.transform.GetComponent<interfaceGame>().Healght ++;
 				Instantiate(_ElipsHealght, transform.position, Quaternion.identity);
 				Destroy(gameObject);
 			}
 			if(_Point){
-				GameObject thitObj = _collision.gameObject;
-				thitObj.transform.GetComponent<interfaceGame>().Points ++;
+				_collision.gameObject.transform.GetComponent<interfaceGame>().Points ++;
 				Instantiate(_ElipsPoint, transform.position, Quaternion.identity);
 				Destroy(gameObject);
 			}
