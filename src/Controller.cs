@@ -44,9 +44,9 @@ public class Controller : MonoBehaviour {
 		
 		// Only touches still held count, so a finger lifted this frame does not move the player.
 		_fingerCount = 0;
-		foreach (Touch _thouch in Input.touches) 
+		foreach (Touch _touch in Input.touches) 
 		{
-			if (_thouch.phase != TouchPhase.Ended && _thouch.phase != TouchPhase.Canceled)
+			if (_touch.phase != TouchPhase.Ended && _touch.phase != TouchPhase.Canceled)
 				_fingerCount++;
 		}
 		

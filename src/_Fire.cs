@@ -31,9 +31,9 @@ public class _Fire : MonoBehaviour {
 	void Update () {
 		
 		_fingerCount = 0;
-		foreach (Touch _thouch in Input.touches) 
+		foreach (Touch _touch in Input.touches) 
 		{
-			if (_thouch.phase != TouchPhase.Ended && _thouch.phase != TouchPhase.Canceled)
+			if (_touch.phase != TouchPhase.Ended && _touch.phase != TouchPhase.Canceled)
 				_fingerCount++;
 		}
 		
